@@ -1,0 +1,19 @@
+using UnityEngine;
+
+namespace ChartboostSDK {
+    /// <summary>
+    /// Explicit values with 7 skipped, so keep the numbers when casting from ints.
+    /// </summary>
+    public enum CBImpressionError {
+        Internal = 0,
+        InternetUnavailable = 1,
+        TooManyConnections = 2,
+        WrongOrientation = 3,
+        FirstSessionInterstitialsDisabled = 4,
+        NetworkFailure = 5,
+        NoAdFound = 6,
+        ImpressionAlreadyVisible = 8,
+        NoHostActivity = 9,
+        UserCancellation = 10
+    }
+}

@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api {
+    /// <summary>
+    /// Passed to BannerView. GoogleMobileAdsDemoScript docks its banner at Bottom.
+    /// </summary>
+    public enum AdPosition {
+        Top,
+        Bottom,
+    }
+}
