@@ -88,9 +88,9 @@ public class Spray : MonoBehaviour
 							audio.Play();
 						}
 
-						// At a fixed step of 0.02 this removes only 0.000002 alpha per frame, so
-						// an opaque patch needs about 500,000 overlapping frames.
-						c.a -= Time.fixedDeltaTime * 0.0001f;
+						// At a fixed step of 0.02 this removes 0.004 alpha per frame, as the other
+						// tools fade teeth, so an opaque patch needs about 250 overlapping frames.
+						c.a -= Time.fixedDeltaTime * 0.2f;
 						sr1.color = c;
 					}
 					
@@ -113,7 +113,7 @@ public class Spray : MonoBehaviour
 
 						if(c1.a >0)
 						{
-							c1.a -= Time.fixedDeltaTime * 0.0001f;
+							c1.a -= Time.fixedDeltaTime * 0.2f;
 							sr2.color = c1;
 							
 						}
@@ -137,7 +137,7 @@ public class Spray : MonoBehaviour
 					if(c2.a >0)
 					{
 						
-						c2.a -= Time.fixedDeltaTime * 0.0001f;
+						c2.a -= Time.fixedDeltaTime * 0.2f;
 						sr3.color = c2;
 						
 					}
@@ -161,7 +161,7 @@ public class Spray : MonoBehaviour
 					if(c3.a >0)
 					{
 						
-						c3.a -= Time.fixedDeltaTime * 0.0001f;
+						c3.a -= Time.fixedDeltaTime * 0.2f;
 						sr4.color = c3;
 						
 					}
@@ -184,7 +184,7 @@ public class Spray : MonoBehaviour
 					if(c4.a >0)
 					{
 						
-						c4.a -= Time.fixedDeltaTime * 0.0001f;
+						c4.a -= Time.fixedDeltaTime * 0.2f;
 						sr5.color = c4;
 						
 					}
@@ -207,7 +207,7 @@ public class Spray : MonoBehaviour
 					if(c5.a >0)
 					{
 						
-						c5.a -= Time.fixedDeltaTime * 0.0001f;
+						c5.a -= Time.fixedDeltaTime * 0.2f;
 						sr6.color = c5;
 						
 					}

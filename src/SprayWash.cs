@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Drag-only object: it follows the finger with no return on release, and the f array is never
-/// read.
+/// Drag-only object: it follows the finger while grabbed and goes back on release; the f array is
+/// never read.
 /// </summary>
 public class SprayWash : MonoBehaviour 
 {
@@ -30,8 +30,15 @@ public class SprayWash : MonoBehaviour
 			
 			if (detected)
 			{
-				// detected is never cleared, so once grabbed it follows any later touch.
+				// It follows the finger until the touch ends.
 				transform.position = new Vector3 (Utility.getPositionVector2().x + offSet.x, Utility.getPositionVector2().y + offSet.y ,0.0f);
+			}
+			
+			// On release the drag ends and it goes back.
+			if(Utility.getTouched_Phase2D(0) == TouchPhase.Ended && detected == true)
+			{
+				detected = false;
+				transform.position = initialPosition;
 			}
 		}
 	}
