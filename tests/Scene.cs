@@ -52,6 +52,65 @@ public abstract class Scene
 		Touch(TouchPhase.Ended, target.transform.position);
 	}
 
+	// A drag tool at the bottom of the screen, its edge a child one unit above it.
+	protected static GameObject Tool(string name, out GameObject edge, float x = 0f)
+	{
+		GameObject tool = Make(name, x, -5f);
+		tool.AddComponent<BoxCollider2D>();
+		tool.AddComponent<AudioSource>();
+		tool.AddComponent<Animator>();
+		edge = Make(name + " edge", x, -4f);
+		edge.AddComponent<BoxCollider2D>().size = new Vector2(0.2f, 0.2f);
+		edge.transform.SetParent(tool.transform);
+		return tool;
+	}
+
+	// Shown objects with a sprite and a collider, in a row one unit apart.
+	protected static GameObject[] Row(string name, int count, float y = 2f, bool active = true)
+	{
+		GameObject[] row = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			row[i] = Make(name + " " + i, i - 3f, y, active);
+			row[i].AddComponent<SpriteRenderer>();
+			row[i].AddComponent<BoxCollider2D>().size = new Vector2(0.5f, 0.5f);
+		}
+		return row;
+	}
+
+	// The next tool, its collider and animator switched off until it is unlocked.
+	protected static GameObject Locked(string name)
+	{
+		GameObject next = Make(name, 3f, -5f);
+		next.AddComponent<BoxCollider2D>().enabled = false;
+		next.AddComponent<Animator>().enabled = false;
+		return next;
+	}
+
+	protected static bool Unlocked(GameObject next)
+	{
+		return next.collider2D.enabled && next.GetComponent<Animator>().enabled;
+	}
+
+	// Grabs the tool and holds its edge over each target for the given frames; the release
+	// comes when release is set, back at the grab point.
+	protected static void Drag(GameObject tool, GameObject[] targets, int frames, bool release = true)
+	{
+		Vector3 grab = tool.transform.position;
+		Touch(TouchPhase.Began, grab);
+		foreach (GameObject target in targets)
+		{
+			for (int frame = 0; frame < frames; frame++)
+			{
+				Touch(TouchPhase.Moved, target.transform.position - new Vector3(0f, 1f, 0f));
+			}
+		}
+		if (release)
+		{
+			Touch(TouchPhase.Ended, grab);
+		}
+	}
+
 	protected static void Back()
 	{
 		Host.KeyUp(KeyCode.Escape);
