@@ -44,39 +44,36 @@ namespace UnityEngine
 			Input.keyUp = key;
 		}
 
-		// Runs frames: Awake, Start, Update, then OnGUI on active objects and enabled behaviours,
+		// Runs a frame: Awake, Start, Update, then OnGUI on active objects and enabled behaviours,
 		// then a level load that the frame asked for.
-		public static void Frame(int count = 1)
+		public static void Frame()
 		{
-			for (int i = 0; i < count; i++)
+			List<MonoBehaviour> behaviours = GameObject.all.SelectMany(go => go.components).OfType<MonoBehaviour>().ToList();
+			foreach (MonoBehaviour behaviour in behaviours.Where(b => b && !b.awoken && b.gameObject.active))
 			{
-				List<MonoBehaviour> behaviours = GameObject.all.SelectMany(go => go.components).OfType<MonoBehaviour>().ToList();
-				foreach (MonoBehaviour behaviour in behaviours.Where(b => b && !b.awoken && b.gameObject.active))
-				{
-					behaviour.awoken = true;
-					Call(behaviour, "Awake");
-				}
-				foreach (MonoBehaviour behaviour in behaviours.Where(b => b.awoken && !b.started && Runs(b)))
-				{
-					behaviour.started = true;
-					Call(behaviour, "Start");
-				}
-				foreach (MonoBehaviour behaviour in behaviours.Where(b => b.started && Runs(b)))
-				{
-					Call(behaviour, "Update");
-				}
-				foreach (MonoBehaviour behaviour in behaviours.Where(b => b.started && Runs(b)))
-				{
-					Call(behaviour, "OnGUI");
-				}
-				Input.touch = null;
-				Input.keyUp = null;
-				if (Application.levelToLoad.HasValue)
-				{
-					int index = Application.levelToLoad.Value;
-					Application.levelToLoad = null;
-					Load(index);
-				}
+				behaviour.awoken = true;
+				Call(behaviour, "Awake");
+			}
+			foreach (MonoBehaviour behaviour in behaviours.Where(b => b.awoken && !b.started && Runs(b)))
+			{
+				behaviour.started = true;
+				Call(behaviour, "Start");
+			}
+			foreach (MonoBehaviour behaviour in behaviours.Where(b => b.started && Runs(b)))
+			{
+				Call(behaviour, "Update");
+			}
+			foreach (MonoBehaviour behaviour in behaviours.Where(b => b.started && Runs(b)))
+			{
+				Call(behaviour, "OnGUI");
+			}
+			Input.touch = null;
+			Input.keyUp = null;
+			if (Application.levelToLoad.HasValue)
+			{
+				int index = Application.levelToLoad.Value;
+				Application.levelToLoad = null;
+				Load(index);
 			}
 		}
 
@@ -99,7 +96,7 @@ namespace UnityEngine
 		static void Call(MonoBehaviour behaviour, string message)
 		{
 			MethodInfo method = behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-			if (method != null && behaviour)
+			if (method != null)
 			{
 				method.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
 			}

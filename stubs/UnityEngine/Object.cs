@@ -65,8 +65,6 @@ namespace UnityEngine
 		internal bool kept;
 		bool activeFlag = true;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
