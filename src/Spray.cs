@@ -219,8 +219,9 @@ public class Spray : MonoBehaviour
 
 				}
 
-				// The water is activated by touching it, whether or not any foam is left.
-				if(SprayEdge.collider2D.bounds.Intersects(water.collider2D.bounds))
+				// The water is activated by spraying its place, whether or not any foam is left; it is
+				// inactive until then and its collider has no bounds, so the test is on its position.
+				if(SprayEdge.collider2D.OverlapPoint(water.transform.position))
 				{
 					
 					if(!audio.isPlaying)

@@ -43,9 +43,9 @@ public class SprayTreat : MonoBehaviour
 				transform.position = new Vector3 (Utility.getPositionVector2().x + offSet.x, Utility.getPositionVector2().y + offSet.y ,0.0f);
 				// Particles show for the whole drag, whether or not anything is hit.
 				particals.SetActive(true);
-			// The water's collider bounds are read even while it is inactive, so the hit test
-			// works before it is shown.
-			if(SprayEdge.collider2D.bounds.Intersects(water.collider2D.bounds))
+			// The water is inactive until sprayed and its collider has no bounds then, so the hit
+			// test is on its position.
+			if(SprayEdge.collider2D.OverlapPoint(water.transform.position))
 				{
 					water.SetActive(true);
 						if (!audio.isPlaying)

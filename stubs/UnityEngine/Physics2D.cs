@@ -4,13 +4,19 @@ namespace UnityEngine
 	public abstract class Collider2D : Behaviour
 	{
 		public abstract Bounds bounds { get; }
+
+		public bool OverlapPoint(Vector2 point)
+		{
+			return enabled && gameObject.active && bounds.Contains(new Vector3(point.x, point.y, bounds.center.z));
+		}
 	}
 
 	public class BoxCollider2D : Collider2D
 	{
 		public Vector2 size = new Vector2(1f, 1f);
 
-		public override Bounds bounds { get { return new Bounds(transform.position, size); } }
+		// As in the engine, a disabled collider or an inactive object has empty bounds at the origin.
+		public override Bounds bounds { get { return enabled && gameObject.active ? new Bounds(transform.position, size) : new Bounds(); } }
 	}
 
 	public static class Physics2D
@@ -21,7 +27,7 @@ namespace UnityEngine
 			foreach (GameObject go in GameObject.all)
 			{
 				Collider2D collider = go.collider2D;
-				if (go.active && collider != null && collider.enabled && collider.bounds.Contains(new Vector3(point.x, point.y, collider.bounds.center.z)))
+				if (collider != null && collider.OverlapPoint(point))
 				{
 					return collider;
 				}
