@@ -13,8 +13,8 @@ public class EscapeScript : MonoBehaviour {
 	void Start () {
 		// Forces a 9:16 portrait aspect, since 9/16 = 0.5625.
 		Camera.main.aspect=0.5625f;
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on.
-		Screen.sleepTimeout=-1;
+		// Keeps the screen on.
+		Screen.sleepTimeout=SleepTimeout.NeverSleep;
 	}
 	
 	// Update is called once per frame

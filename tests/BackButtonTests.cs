@@ -18,7 +18,7 @@ public class BackButtonTests : Scene
 	public void OnTheMenuBackShowsTheRateUsDialogThatOkHidesAndCancelQuits()
 	{
 		Assert.Equal(0.5625f, Camera.main.aspect);
-		Assert.Equal(-1, Screen.sleepTimeout);
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 
 		Back();
 		Assert.True(escape.rateUsDialog.activeSelf);
