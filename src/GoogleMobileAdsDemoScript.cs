@@ -25,9 +25,8 @@ public class GoogleMobileAdsDemoScript: MonoBehaviour
     
 	private void RequestBanner()
     {
-		string adUnitId = _adUnitIdBaner;
 		// A smart banner sizes itself to the screen width and is docked at the bottom.
-		bannerView = new BannerView(adUnitId,AdSize.SmartBanner,AdPosition.Bottom);
+		bannerView = new BannerView(_adUnitIdBaner,AdSize.SmartBanner,AdPosition.Bottom);
 		bannerView.AdLoaded += HandleAdLoaded;
         bannerView.AdFailedToLoad+= HandleAdFailedToLoad;
         bannerView.AdOpened += HandleAdOpened;
@@ -39,9 +38,7 @@ public class GoogleMobileAdsDemoScript: MonoBehaviour
 	
 	private void RequestInterstitial()
     {
-	    
-		string adUnitId = _adUnitIdInterstitial;
-		interstitial = new InterstitialAd(adUnitId);
+		interstitial = new InterstitialAd(_adUnitIdInterstitial);
 		interstitial.AdLoaded += HandleInterstitialLoaded;
         interstitial.AdFailedToLoad+= HandleInterstitialFailedToLoad;
         interstitial.AdOpened += HandleInterstitialOpened;
