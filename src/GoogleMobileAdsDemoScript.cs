@@ -38,6 +38,7 @@ public class GoogleMobileAdsDemoScript: MonoBehaviour
 	
 	private void RequestInterstitial()
     {
+	    
 		interstitial = new InterstitialAd(_adUnitIdInterstitial);
 		interstitial.AdLoaded += HandleInterstitialLoaded;
         interstitial.AdFailedToLoad+= HandleInterstitialFailedToLoad;
